@@ -1,0 +1,14 @@
+using System;
+
+/// <summary>
+/// Unity serializes enum fields by number, so renumbering changes saved values.
+/// </summary>
+[Serializable]
+public enum CharacterState
+{
+    Idle = 0,
+    Walking = 1,
+    Trotting = 2,
+    Running = 3,
+    Jumping = 4
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+
+public class Helicrash : MonoBehaviour
+{	
+	public GameObject soundfx;
+	public bool active;
+	
+	IEnumerator Start ()
+	{
+		active = true;
+		yield return new WaitForSeconds(11);
+		soundfx.active = true;
+
+		// soundfx is switched on just before this object is destroyed, so it must not be a child
+		// of it.
+		Destroy (gameObject);
+	}
+	void FixedUpdate ()
+	{
+		bool a = true;
+		
+		if (active == a)
+		{
+			GetComponent<Rigidbody>().AddRelativeForce(Vector3.back * 75.2f);
+			GetComponent<Rigidbody>().AddRelativeForce(Vector3.right * 0.0f);
+			GetComponent<Rigidbody>().AddRelativeForce(Vector3.down * 2.0f);
+			transform.Rotate(new Vector3(0, 1, 0) * Time.deltaTime * 250.0f);
+		}
+	}
+	
+	void Main ()
+	{
+		
+	}
+}
