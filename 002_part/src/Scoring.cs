@@ -72,7 +72,7 @@ public class Scoring : MonoBehaviour
 		// Seconds left of theTimer since the level loaded; goes negative once theTimer has passed.
 		timeleft = ((int) (theTimer - Time.timeSinceLevelLoad));
 		PlayerScore.text = PlayerPrefs.GetInt("Score").ToString("n0");
-		totalkills = (PlayerPrefs.GetInt("TotalEnemiesKilled") + PlayerPrefs.GetInt("EnemiesKilledCurrentLevel"));
+		totalkills = PlayerPrefs.GetInt("TotalEnemiesKilled");
 		totalenemieskilled.text = totalkills.ToString();
 		enemieskilledthislevel.text = PlayerPrefs.GetInt("EnemiesKilledCurrentLevel").ToString();
 		secretsfound.text = PlayerPrefs.GetInt("SecretsFoundCurrentLevel").ToString();
