@@ -7,7 +7,7 @@ using UnityScript.Lang;
 [Serializable]
 public class fade : MonoBehaviour
 {
-    public virtual void OnAwake()
+    public virtual void Awake()
     {
         StartCoroutine(Fade(1, ((float) 1)));
     }
