@@ -3,13 +3,6 @@ using Xunit;
 
 public class EffectTests : SceneTest
 {
-	static GameObject Collider(string name, string tag)
-	{
-		GameObject gameObject = Obj(name, tag: tag);
-		gameObject.AddComponent<Collider>();
-		return gameObject;
-	}
-
 	[Fact]
 	public void DoorRisesAlongItsUpAxisForThePlayerAndGoes()
 	{
@@ -18,7 +11,7 @@ public class EffectTests : SceneTest
 		AudioSource creak = door.gameObject.AddComponent<AudioSource>();
 		creak.clip = AudioClip.Create("creak", 88200, 1, 44100, false);
 		Engine.Frame();
-		Engine.EnterTrigger(Collider("Crate", "Untagged"), door.gameObject);
+		Engine.EnterTrigger(Collider("Crate"), door.gameObject);
 		Engine.Run(1);
 		Assert.False(creak.isPlaying);
 		Assert.Equal(0, door.transform.position.x);
@@ -38,7 +31,7 @@ public class EffectTests : SceneTest
 		GameObject pickup = Add<DestroyGameObject>("Pickup").gameObject;
 		watertrigger water = Add<watertrigger>("Water Trigger");
 		water.water1 = Obj("water1");
-		GameObject crate = Collider("Crate", "Untagged"), player = Collider("Player", "Player");
+		GameObject crate = Collider("Crate"), player = Collider("Player", "Player");
 		Engine.Frame();
 		Engine.EnterTrigger(crate, pickup);
 		Engine.EnterTrigger(crate, water.gameObject);

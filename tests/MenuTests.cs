@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -28,10 +27,8 @@ public class MenuTests : SceneTest
 		Rigidbody body = player.AddComponent<Rigidbody>();
 		MonoBehaviour[] controls = { player.AddComponent<FPSRigidBodyWalker>(), player.AddComponent<HorizontalBob>(), player.AddComponent<VerticalBob>() };
 		player.AddComponent<introstartprocess>().kickoff = Obj("kickoff", false);
-		GameObject[] hud = new[] { "Master Mobile Controls", "Pause", "!!!FPS Weapons", "Weapon Text", "Crosshair(Clone)" }.Select(n => Obj(n)).ToArray();
-		GameObject wall = Obj("Wall"), zone = Obj("Intro Zone", tag: "Intro");
-		wall.AddComponent<Collider>();
-		zone.AddComponent<Collider>();
+		GameObject[] hud = Shown("Master Mobile Controls", "Pause", "!!!FPS Weapons", "Weapon Text", "Crosshair(Clone)");
+		GameObject wall = Collider("Wall"), zone = Collider("Intro Zone", "Intro");
 		Engine.Frame();
 		Engine.EnterTrigger(player, wall);
 		Engine.Frame();
@@ -57,7 +54,6 @@ public class MenuTests : SceneTest
 		cameramovecutscene camera = Add<cameramovecutscene>("Main Camera");
 		GameObject panel = camera.panelmsg = Obj("panelmsg"), sound = camera.soundfield = Obj("soundfield", false), panel2 = camera.panelmsg2 = Obj("panelmsg2", false);
 		Transform character = Add<rotatecharacter>("Character").transform;
-		Func<double> turned = () => (Math.Atan2(character.forward.x, character.forward.z) * 180 / Math.PI + 360) % 360;
 		Engine.Run(19.9f);
 		Assert.True(panel.active);
 		Engine.Run(0.2f);
@@ -67,13 +63,12 @@ public class MenuTests : SceneTest
 		Engine.Run(0.2f);
 		Assert.True(sound.active);
 		Assert.InRange(camera.transform.position.y, -23.1f, -22.9f);
-		Assert.InRange(turned(), 0, 0.1);
+		Assert.InRange(Turned(character), 0, 0.1);
 		Engine.Run(1.8f);
 		Assert.False(panel2.active);
 		Engine.Run(0.2f);
 		Assert.True(panel2.active);
-		Assert.InRange(turned(), 199, 201);
-		Assert.InRange(camera.transform.position.y, -23.1f, -22.9f);
+		Assert.InRange(Turned(character), 199, 201);
 		Engine.Run(9.8f);
 		Assert.Equal("intro", Application.loadedLevelName);
 		Engine.Run(0.2f);

@@ -5,11 +5,6 @@ using Xunit;
 
 public class MissionTests : SceneTest
 {
-	static GameObject[] Shown(params string[] names)
-	{
-		return names.Select(n => Obj(n)).ToArray();
-	}
-
 	[Theory]
 	[InlineData("e1m1", 1000, 4500, "Specialist")]
 	[InlineData("som1", 2500, 4500, "Specialist")]

@@ -22,11 +22,6 @@ public class VehicleTests : SceneTest
 		Assert.InRange(actual, expected - 0.01f, expected + 0.01f);
 	}
 
-	static double Turned(Transform t)
-	{
-		return (Math.Atan2(t.forward.x, t.forward.z) * 180 / Math.PI + 360) % 360;
-	}
-
 	[Theory]
 	[InlineData(typeof(SpawnSystem), 1, 6, 6)]
 	[InlineData(typeof(SpawnSystem), 11, 0.8f, 1)]
@@ -70,10 +65,8 @@ public class VehicleTests : SceneTest
 		Rigidbody car = Body<CityDriveMovement>("Car");
 		car.gameObject.AddComponent<Collider>();
 		GameObject panel = car.GetComponent<CityDriveMovement>().endmissionpanel = Obj("endmissionpanel", false);
-		GameObject[] hud = new[] { "Master Mobile Controls", "Pause", "Crosshair(Clone)", "Weapon Name", "Rank", "RankPanel", "Weapon Text" }.Select(n => Obj(n)).ToArray();
-		GameObject wall = Obj("Wall"), stop = Obj("Stop Zone", tag: "Stop");
-		wall.AddComponent<Collider>();
-		stop.AddComponent<Collider>();
+		GameObject[] hud = Shown("Master Mobile Controls", "Pause", "Crosshair(Clone)", "Weapon Name", "Rank", "RankPanel", "Weapon Text");
+		GameObject wall = Collider("Wall"), stop = Collider("Stop Zone", "Stop");
 		Engine.Run(9.9f);
 		Assert.Equal(0, car.transform.position.z);
 		Engine.Run(0.2f);
