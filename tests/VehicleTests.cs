@@ -114,7 +114,9 @@ public class VehicleTests : SceneTest
 		Engine.LoadScene("e1final");
 		Rigidbody takeoff = Body<HelicopterTakeoff>("Takeoff"), crash = Body<Helicrash>("Crash"), landing = Body<helicoptermove>("Landing");
 		GameObject sound = crash.GetComponent<Helicrash>().soundfx = Obj("soundfx", false), panel = landing.GetComponent<helicoptermove>().missionendpanel = Obj("missionendpanel", false);
-		Engine.Run(1);
+		Engine.Frame();
+		Near(-75.2f * 0.02f, crash.velocity.z);
+		Engine.Run(0.98f);
 		Near(-3.2f, takeoff.velocity.y);
 		Near(1.2f, takeoff.velocity.z);
 		Near(-2, crash.velocity.y);
