@@ -120,8 +120,5 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height)
-		{
-		}
 	}
 }
