@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public static class Program
 {
-	public static OPSCenterHeader header;
+	static OPSCenterHeader header;
 
 	static void Scene(string name, Action layout)
 	{
