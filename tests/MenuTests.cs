@@ -179,7 +179,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Theory]
-	[InlineData("LoadBarracks", "main", 0)]
+	[InlineData("LoadBarracks", "main", 1)]
 	[InlineData("LoadCityRuins", "Citytest", 1)]
 	[InlineData("LoadUnderground", "e1m2", 1)]
 	[InlineData("LoadWalkthrough", "Citywalkthrough", 1)]

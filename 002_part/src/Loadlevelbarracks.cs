@@ -8,6 +8,7 @@ public class Loadlevelbarracks : MonoBehaviour
 {
 	public void LoadBarracks()
 	{
+		Time.timeScale = 1;
 		Application.LoadLevel("main");
 	}
 	
