@@ -13,6 +13,7 @@ public class MissionTests : SceneTest
 	public void MissionHudShowsTheLevelsCountsRankAndScore(string level, int levelBase, int score, string newRank)
 	{
 		Scenes(level);
+		Engine.Run(60);
 		Engine.LoadScene(level);
 		PlayerPrefs.SetString("Rank", "Private");
 		PlayerPrefs.SetInt("Score", score);

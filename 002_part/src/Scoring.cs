@@ -176,8 +176,8 @@ public class Scoring : MonoBehaviour
 		if ((Application.loadedLevelName == "AD3"))
 			MissionSubtotalLevel = 10000;
 		// Example: base 1000 + 2 secrets (1000) + 80% efficiency (400) + theTimer 300 - 120 s
-		// since startup = 2580. Time.time counts from application start, not from level load.
-		MissionSubtotal = ((int) (((((MissionSubtotalLevel + (500 * PlayerPrefs.GetInt("SecretsFoundCurrentLevel"))) + (5 * ammocalc)) + theTimer) - Mathf.RoundToInt(Time.time))));
+		// since the level loaded = 2580.
+		MissionSubtotal = ((int) (((((MissionSubtotalLevel + (500 * PlayerPrefs.GetInt("SecretsFoundCurrentLevel"))) + (5 * ammocalc)) + theTimer) - Mathf.RoundToInt(Time.timeSinceLevelLoad))));
 		PlayerPrefs.SetInt("MissionScore", MissionSubtotal);
 		// Displayed score adds 100 per kill this level; the saved MissionScore leaves kills out.
 		MissionSubScore = (MissionSubtotal + (100 * PlayerPrefs.GetInt("EnemiesKilledCurrentLevel")));
