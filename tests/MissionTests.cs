@@ -94,7 +94,8 @@ public class MissionTests : SceneTest
 		GameObject[] hud = Shown("Master Mobile Controls", "Pause", "Crosshair(Clone)", "Weapon Name", "Rank", "RankPanel", "MUSIC", "Timer Panel", "Weapon Text");
 		Engine.Run(174.5f);
 		Assert.Equal("2:05", timer.someText.text);
-		Engine.Run(425.4f);
+		Engine.Run(125.4f);
+		Assert.Equal("0:00", timer.someText.text);
 		Assert.Equal(1, Time.timeScale);
 		Engine.Run(0.2f);
 		Assert.Equal(0, Time.timeScale);

@@ -30,7 +30,7 @@ public class hudtimer : MonoBehaviour
         // Needs a Text component on the same object, or Update throws.
         someText = ((Component)this).GetComponent<Text>();
         theTimer = theStartTime;
-        yield return new WaitForSeconds(600);
+        yield return new WaitForSeconds(theStartTime);
         StartCoroutine("EndTime");
     }
 
