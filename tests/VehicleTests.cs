@@ -81,8 +81,11 @@ public class VehicleTests : SceneTest
 		Engine.EnterTrigger(car.gameObject, stop);
 		Assert.True(panel.active);
 		Assert.All(hud, g => Assert.False(g.active));
+		Engine.Run(4.9f);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal("Citytest", Application.loadedLevelName);
+		Engine.Run(0.2f);
 		Assert.Equal(1, Time.timeScale);
-		Engine.Frame();
 		Assert.Equal("Citywalkthrough", Application.loadedLevelName);
 	}
 

@@ -44,6 +44,8 @@ public class CityDriveMovement : MonoBehaviour
 			GameObject.Find("RankPanel").active = false;
 			GameObject.Find("Weapon Text").active = false;
 			
+			// The panel stays up for Waitforload's 5 seconds, counted in real time as time is frozen.
+			yield return StartCoroutine(Waitforload ());
 			
 			// timeScale survives scene loads, so it must be 1 before the next level loads.
 			Time.timeScale = 1;
@@ -60,6 +62,6 @@ public class CityDriveMovement : MonoBehaviour
 	
 	IEnumerator Waitforload ()
 	{
-		yield return new WaitForSeconds (5.0f);
+		yield return new WaitForSecondsRealtime (5.0f);
 	}
 }

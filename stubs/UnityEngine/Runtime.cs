@@ -104,6 +104,16 @@ namespace UnityEngine
 		}
 	}
 
+	public class WaitForSecondsRealtime : YieldInstruction
+	{
+		internal readonly float seconds;
+
+		public WaitForSecondsRealtime(float time)
+		{
+			seconds = time;
+		}
+	}
+
 	public class AsyncOperation : YieldInstruction
 	{
 		public bool isDone { get; internal set; }
@@ -131,6 +141,8 @@ namespace UnityEngine
 			{
 				if (wait is WaitForSeconds)
 					return Engine.time >= waitUntil - 1e-6;
+				if (wait is WaitForSecondsRealtime)
+					return Engine.realTime >= waitUntil - 1e-6;
 				if (wait is Coroutine coroutine)
 					return coroutine.done;
 				if (wait is AsyncOperation operation)
@@ -154,6 +166,8 @@ namespace UnityEngine
 			waitFrame = Engine.frameCount;
 			if (wait is WaitForSeconds delay)
 				waitUntil = Engine.time + delay.seconds;
+			if (wait is WaitForSecondsRealtime realtime)
+				waitUntil = Engine.realTime + realtime.seconds;
 		}
 	}
 }
