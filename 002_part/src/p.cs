@@ -21,8 +21,9 @@ public class p : MonoBehaviour
 	
 	void Update ()
 	{	
-		// This starts a new EndMission every frame once the last enemy is gone.
-		if (GameObject.FindGameObjectsWithTag("Flesh").Length == 0)
+		// Once the last enemy is gone this starts a new EndMission every frame until the end panel
+		// shows.
+		if (GameObject.FindGameObjectsWithTag("Flesh").Length == 0 && endmissionpanel.active == false)
 		StartCoroutine(EndMission());
 		
 		TotalScore.text = PlayerPrefs.GetInt("Score").ToString("n0");
