@@ -35,33 +35,33 @@ public class RankImage : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Needs an Image on this object and a Text on ranktext, otherwise the casts or sprite
+		// Needs an Image on this object and a Text on ranktext, otherwise the text reads or sprite
 		// assignments fail every frame.
-		UnityEngine.UI.Image component = (UnityEngine.UI.Image) GetComponent(typeof(UnityEngine.UI.Image));
+		UnityEngine.UI.Image badge = GetComponent<UnityEngine.UI.Image>();
 		// Checks are independent, not else-if; a text matching no rank leaves the previous sprite
 		// in place.
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Private"))
-			component.sprite = rankprivate;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Specialist"))
-			component.sprite = rankspecialist;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Corporal"))
-			component.sprite = rankcorporal;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Sergeant"))
-			component.sprite = ranksergeant;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Warrant Officer"))
-			component.sprite = rankwarrantofficer;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Lieutenant"))
-			component.sprite = ranklieutenant;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Captain"))
-			component.sprite = rankcaptain;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Major"))
-			component.sprite = rankmajor;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Lt. Colonel"))
-			component.sprite = rankltcolonel;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "Colonel"))
-			component.sprite = rankcolonel;
-		if ((((UnityEngine.UI.Text) ranktext.GetComponent(typeof(UnityEngine.UI.Text))).text == "General"))
-			component.sprite = rankgeneral;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Private")
+			badge.sprite = rankprivate;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Specialist")
+			badge.sprite = rankspecialist;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Corporal")
+			badge.sprite = rankcorporal;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Sergeant")
+			badge.sprite = ranksergeant;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Warrant Officer")
+			badge.sprite = rankwarrantofficer;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Lieutenant")
+			badge.sprite = ranklieutenant;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Captain")
+			badge.sprite = rankcaptain;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Major")
+			badge.sprite = rankmajor;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Lt. Colonel")
+			badge.sprite = rankltcolonel;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "Colonel")
+			badge.sprite = rankcolonel;
+		if (ranktext.GetComponent<UnityEngine.UI.Text>().text == "General")
+			badge.sprite = rankgeneral;
 	}
 
 	public virtual void Main()

@@ -68,7 +68,7 @@ public class Scoring : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows the value computed on the previous frame, so the display lags by one frame.
-		timerfield.text = RuntimeServices.op_Addition(Mathf.RoundToInt((float) timeleft).ToString(), " secs");
+		timerfield.text = RuntimeServices.op_Addition(Mathf.RoundToInt(timeleft).ToString(), " secs");
 		// Seconds left of theTimer since the level loaded; goes negative once theTimer has passed.
 		timeleft = ((int) (theTimer - Time.timeSinceLevelLoad));
 		PlayerScore.text = PlayerPrefs.GetInt("Score").ToString("n0");

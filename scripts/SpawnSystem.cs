@@ -20,7 +20,7 @@ public class SpawnSystem : MonoBehaviour
 	public virtual IEnumerator Start()
 	{
 		StartCoroutine("SpawnDelay");
-		yield return new WaitForSeconds((float) 5);
+		yield return new WaitForSeconds(5);
 		Destroy(gameObject);
 	}
 
@@ -35,7 +35,7 @@ public class SpawnSystem : MonoBehaviour
 	{
 		for (; ; )
 		{
-			yield return new WaitForSeconds((float) 0.75);
+			yield return new WaitForSeconds(0.75f);
 			// Spawns only while 1 to 11 enemies tagged Flesh exist, so none appear when all
 			// enemies are gone or 12 or more exist.
 			if (((enemies >= 1) && (enemies <= 11)))

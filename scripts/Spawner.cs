@@ -32,7 +32,7 @@ public class Spawner : MonoBehaviour
 	{
 		while (true)
 		{
-			yield return new WaitForSeconds((float) 3);
+			yield return new WaitForSeconds(3);
 			// Keeps the count between 4 and 11; below 4 enemies this spawner stops adding more.
 			if (((enemies >= 4) && (enemies <= 11)))
 				Instantiate(prefab, transform.position + (i * transform.forward), transform.rotation);

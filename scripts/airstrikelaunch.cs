@@ -25,7 +25,7 @@ public class airstrikelaunch : MonoBehaviour
         yield return new WaitForSeconds(3);
         launchtext.active = false;
         // Destroying this object also stops the coroutine, so nothing runs after this line.
-        UnityEngine.Object.Destroy((UnityEngine.Object) gameObject);
+        Destroy(gameObject);
     }
 
     public virtual void Main()

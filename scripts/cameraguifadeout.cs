@@ -34,7 +34,7 @@ public class cameraguifadeout : MonoBehaviour
         GUI.color = color;
         // A lower GUI.depth draws on top, so -1000 puts the overlay above other OnGUI content.
         GUI.depth = drawDepth;
-        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), (Texture) fadeTexture);
+        GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeTexture);
     }
 
     public virtual void Main()

@@ -15,8 +15,7 @@ public class dissolve : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        ((Renderer)((Component)this).gameObject.GetComponent<Renderer>()).material.SetFloat("_SliceAmount",
-            0 + Mathf.PingPong(Time.time, 1));
+        GetComponent<Renderer>().material.SetFloat("_SliceAmount", Mathf.PingPong(Time.time, 1));
     }
 
     public virtual void Main()

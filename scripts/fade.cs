@@ -9,7 +9,7 @@ public class fade : MonoBehaviour
 {
     public virtual void Awake()
     {
-        StartCoroutine(Fade(1, ((float) 1)));
+        StartCoroutine(Fade(1, 1));
     }
 
     /// <summary>
@@ -20,21 +20,21 @@ public class fade : MonoBehaviour
     {
         float t = 0;
         // Captured once, so the lerp always starts from the alpha at the start of the fade.
-        float currentAlpha = ((Renderer)((Component)this).GetComponent<Renderer>()).material.color.a;
+        float currentAlpha = GetComponent<Renderer>().material.color.a;
         while (t <= 1)
         {
-            Color color = ((Renderer)((Component)this).GetComponent<Renderer>()).material.color;
+            Color color = GetComponent<Renderer>().material.color;
             color.a = Mathf.Lerp(currentAlpha, targetAlpha, t);
-            ((Renderer)((Component)this).GetComponent<Renderer>()).material.color = color;
+            GetComponent<Renderer>().material.color = color;
             // If time is 0 this division gives infinity, and the loop ends after one frame.
             t += Time.deltaTime/time;
             yield return null;
         }
 
         // The last lerp ran with t at or below 1, so this snaps alpha exactly to the target.
-        Color finalColor = ((Renderer)((Component)this).GetComponent<Renderer>()).material.color;
+        Color finalColor = GetComponent<Renderer>().material.color;
         finalColor.a = targetAlpha;
-        ((Renderer)((Component)this).GetComponent<Renderer>()).material.color = finalColor;
+        GetComponent<Renderer>().material.color = finalColor;
     }
 
     public virtual void Main()

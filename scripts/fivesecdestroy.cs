@@ -14,7 +14,7 @@ public class fivesecdestroy : MonoBehaviour
     {
         // WaitForSeconds uses scaled time, so a timeScale of 0 delays the destroy.
         yield return new WaitForSeconds(2);
-        UnityEngine.Object.Destroy((UnityEngine.Object) gameObject);
+        Destroy(gameObject);
     }
 
     public virtual void Main()

@@ -27,9 +27,9 @@ public class helicoptermove : MonoBehaviour
     public virtual void FixedUpdate()
     {
         bool flag = true;
-        ((Rigidbody)((Component)this).GetComponent<Rigidbody>()).AddRelativeForce((Vector3.down*1.6f));
+        GetComponent<Rigidbody>().AddRelativeForce((Vector3.down*1.6f));
         // From 20 s on the velocity is reset every step, so the push can no longer build up speed.
-        if (active == flag) ((Rigidbody)((Component)this).GetComponent<Rigidbody>()).velocity = Vector3.zero;
+        if (active == flag) GetComponent<Rigidbody>().velocity = Vector3.zero;
     }
 
     public virtual void Main()

@@ -28,7 +28,7 @@ public class hudtimer : MonoBehaviour
     public virtual System.Collections.IEnumerator Start()
     {
         // Needs a Text component on the same object, or Update throws.
-        someText = ((Component)this).GetComponent<Text>();
+        someText = GetComponent<Text>();
         theTimer = theStartTime;
         yield return new WaitForSeconds(theStartTime);
         StartCoroutine("EndTime");

@@ -17,9 +17,9 @@ public class introstartprocess : MonoBehaviour
     public virtual System.Collections.IEnumerator OnTriggerEnter(Collider col)
     {
         // Only colliders tagged "Intro" start the sequence. Anything else is ignored.
-        if (((Component)col).tag == "Intro")
+        if (col.tag == "Intro")
         {
-            ((Rigidbody)((Component)this).GetComponent<Rigidbody>()).constraints = RigidbodyConstraints.FreezeAll;
+            GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
             // Find only sees active objects, so each of these must be present and active on entry.
             GameObject.Find("Master Mobile Controls").active = false;
             GameObject.Find("Pause").active = false;

@@ -21,7 +21,7 @@ public class spawncancermonsterv1 : MonoBehaviour
     public virtual void Update()
     {
         // Recounts "Flesh"-tagged objects every frame, and SpawnDelay reads the latest count.
-        enemies = ((System.Array) GameObject.FindGameObjectsWithTag("Flesh")).Length;
+        enemies = GameObject.FindGameObjectsWithTag("Flesh").Length;
         // The integer Random.Range excludes 1, so i is -1 or 0.
         i = UnityEngine.Random.Range(-1, 1);
     }
@@ -34,8 +34,7 @@ public class spawncancermonsterv1 : MonoBehaviour
             // Spawns only while 2 to 10 tagged objects exist. With 0 or 1, spawning never
             // restarts.
             if (enemies <= 10 && enemies > 1)
-                UnityEngine.Object.Instantiate((UnityEngine.Object) prefab,
-                    (transform.position + ((float) i*transform.forward)), transform.rotation);
+                Instantiate(prefab, transform.position + i*transform.forward, transform.rotation);
         }
     }
 
