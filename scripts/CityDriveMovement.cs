@@ -17,9 +17,7 @@ public class CityDriveMovement : MonoBehaviour
 	
 	void FixedUpdate ()
 	{
-		bool a = true;
-		
-		if (startrolling == a)
+		if (startrolling)
 		{
 			// Moves 0.075 units per physics step, which is 3.75 units per second at the default
 			// 0.02 s step.

@@ -21,9 +21,7 @@ public class Door : MonoBehaviour
 	
 	void FixedUpdate ()
 	{
-		bool a = true;
-		
-		if (opengate == a)
+		if (opengate)
 		transform.Translate (Vector3.up * Time.deltaTime);
 	}
 	void Main ()

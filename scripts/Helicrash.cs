@@ -18,9 +18,7 @@ public class Helicrash : MonoBehaviour
 	}
 	void FixedUpdate ()
 	{
-		bool a = true;
-		
-		if (active == a)
+		if (active)
 		{
 			GetComponent<Rigidbody>().AddRelativeForce(Vector3.back * 75.2f);
 			GetComponent<Rigidbody>().AddRelativeForce(Vector3.right * 0.0f);

@@ -12,65 +12,63 @@ public class OPSCenterLockAD : MonoBehaviour
 	
 	void Update ()
 	{
-		bool a = true;
-		
 		// The rank strings must match the ones OPSCENTERStartup writes exactly. Every rank above a
 		// threshold is listed, so a new rank must be added to each list. Objects are only ever
 		// hidden here and never shown again.
-		if (PlayerPrefs.GetString("Rank") == "Warrant Officer" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Warrant Officer" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Lieutenant" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Lieutenant" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject.active == a)
+		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject.active)
 		LockedObject.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Lieutenant" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Lieutenant" && LockedObject2.active)
 		LockedObject2.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject2.active)
 		LockedObject2.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject2.active)
 		LockedObject2.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject2.active)
 		LockedObject2.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject2.active)
 		LockedObject2.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject2.active == a)
+		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject2.active)
 		LockedObject2.active = false;
 		
 	
 		
-		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject3.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Captain" && LockedObject3.active)
 		LockedObject3.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject3.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Major" && LockedObject3.active)
 		LockedObject3.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject3.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel" && LockedObject3.active)
 		LockedObject3.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject3.active == a)
+		if (PlayerPrefs.GetString("Rank") == "Colonel" && LockedObject3.active)
 		LockedObject3.active = false;
 		
-		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject3.active == a)
+		if (PlayerPrefs.GetString("Rank") == "General" && LockedObject3.active)
 		LockedObject3.active = false;
 	}
 	void Main ()

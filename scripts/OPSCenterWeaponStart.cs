@@ -96,43 +96,40 @@ public class OPSCenterWeaponStart : MonoBehaviour
         // Nothing in these methods hides a model or an equip marker, and only the chosen weapon's
         // select button is hidden. A model or marker switched on for an earlier choice stays on
         // after the saved choice changes.
-        bool t = true;
         // The button is written only when it is active, which ends the same as setting it false
         // every time.
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "AR18 Rifle")       { ar18.active    = t; ar18equip.active    = t; if (ar18button.active == t)    ar18button.active    = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "M4 Rifle")         { m4.active      = t; m4equip.active      = t; if (m4button.active == t)      m4button.active      = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "AR30 Rifle")       { ar30.active    = t; ar30equip.active    = t; if (ar30button.active == t)    ar30button.active    = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "AR18 Rifle")       { ar18.active    = true; ar18equip.active    = true; if (ar18button.active)    ar18button.active    = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "M4 Rifle")         { m4.active      = true; m4equip.active      = true; if (m4button.active)      m4button.active      = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "AR30 Rifle")       { ar30.active    = true; ar30equip.active    = true; if (ar30button.active)    ar30button.active    = false; }
         // The "Chain Gun" choice drives the bz objects.
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "Chain Gun")        { bz.active      = t; bzequip.active      = t; if (bzbutton.active == t)      bzbutton.active      = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "M8 Rifle")         { m8.active      = t; m8equip.active      = t; if (m8button.active == t)      m8button.active      = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "AK47")             { ak.active      = t; akequip.active      = t; if (akbutton.active == t)      akbutton.active      = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "Laser Rifle")      { laser.active   = t; laserequip.active   = t; if (laserbutton.active == t)   laserbutton.active   = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "Lightning Gun")    { lg.active      = t; lgequip.active      = t; if (lgbutton.active == t)      lgbutton.active      = false; }
-        if (PlayerPrefs.GetString("PrimaryWeapon") == "Plasma Launcher")  { plasma.active  = t; plasmaequip.active  = t; if (plasmabutton.active == t)  plasmabutton.active  = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "Chain Gun")        { bz.active      = true; bzequip.active      = true; if (bzbutton.active)      bzbutton.active      = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "M8 Rifle")         { m8.active      = true; m8equip.active      = true; if (m8button.active)      m8button.active      = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "AK47")             { ak.active      = true; akequip.active      = true; if (akbutton.active)      akbutton.active      = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "Laser Rifle")      { laser.active   = true; laserequip.active   = true; if (laserbutton.active)   laserbutton.active   = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "Lightning Gun")    { lg.active      = true; lgequip.active      = true; if (lgbutton.active)      lgbutton.active      = false; }
+        if (PlayerPrefs.GetString("PrimaryWeapon") == "Plasma Launcher")  { plasma.active  = true; plasmaequip.active  = true; if (plasmabutton.active)  plasmabutton.active  = false; }
     }
 
     public virtual void UpdateSupport()
     {
-        bool t = true;
         // The "SupportWeapon" key holds one name, so at most one of these branches runs.
-        if (PlayerPrefs.GetString("SupportWeapon") == "Shotgun")          { shotgun.active  = t; shotgunequip.active  = t; if (shotgunbutton.active == t)  shotgunbutton.active  = false; }
-        if (PlayerPrefs.GetString("SupportWeapon") == "MP5")              { mp5.active      = t; mp5equip.active      = t; if (mp5button.active == t)      mp5button.active      = false; }
-        if (PlayerPrefs.GetString("SupportWeapon") == "Vintage Rifle")    { vintage.active  = t; vintageequip.active  = t; if (vintagebutton.active == t)  vintagebutton.active  = false; }
-        if (PlayerPrefs.GetString("SupportWeapon") == "Flamethrower")     { flame.active    = t; flameequip.active    = t; if (flamebutton.active == t)    flamebutton.active    = false; }
-        if (PlayerPrefs.GetString("SupportWeapon") == "Sniper AK1")       { ak1.active      = t; ak1equip.active      = t; if (ak1button.active == t)      ak1button.active      = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "Shotgun")          { shotgun.active  = true; shotgunequip.active  = true; if (shotgunbutton.active)  shotgunbutton.active  = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "MP5")              { mp5.active      = true; mp5equip.active      = true; if (mp5button.active)      mp5button.active      = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "Vintage Rifle")    { vintage.active  = true; vintageequip.active  = true; if (vintagebutton.active)  vintagebutton.active  = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "Flamethrower")     { flame.active    = true; flameequip.active    = true; if (flamebutton.active)    flamebutton.active    = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "Sniper AK1")       { ak1.active      = true; ak1equip.active      = true; if (ak1button.active)      ak1button.active      = false; }
         // The "MG45 Tactical" choice drives the mg objects.
-        if (PlayerPrefs.GetString("SupportWeapon") == "MG45 Tactical")    { mg.active       = t; mgequip.active       = t; if (mgbutton.active == t)       mgbutton.active       = false; }
+        if (PlayerPrefs.GetString("SupportWeapon") == "MG45 Tactical")    { mg.active       = true; mgequip.active       = true; if (mgbutton.active)       mgbutton.active       = false; }
     }
 
     public virtual void UpdateSidearm()
     {
-        bool t = true;
         // The "SidearmWeapon" key holds one name, so at most one of these branches runs.
-        if (PlayerPrefs.GetString("SidearmWeapon") == "Sidearm G7")       { g7.active      = t; g7equip.active      = t; if (g7button.active == t)      g7button.active      = false; }
-        if (PlayerPrefs.GetString("SidearmWeapon") == "M1911")            { m1911.active   = t; m1911equip.active   = t; if (m1911button.active == t)   m1911button.active   = false; }
-        if (PlayerPrefs.GetString("SidearmWeapon") == "Sidearm G9")       { g9.active      = t; g9equip.active      = t; if (g9button.active == t)      g9button.active      = false; }
-        if (PlayerPrefs.GetString("SidearmWeapon") == "Proton Pistol")    { proton.active  = t; protonequip.active  = t; if (protonbutton.active == t)  protonbutton.active  = false; }
-        if (PlayerPrefs.GetString("SidearmWeapon") == "Neutron Pistol")   { neutron.active = t; neutronequip.active = t; if (neutronbutton.active == t) neutronbutton.active = false; }
+        if (PlayerPrefs.GetString("SidearmWeapon") == "Sidearm G7")       { g7.active      = true; g7equip.active      = true; if (g7button.active)      g7button.active      = false; }
+        if (PlayerPrefs.GetString("SidearmWeapon") == "M1911")            { m1911.active   = true; m1911equip.active   = true; if (m1911button.active)   m1911button.active   = false; }
+        if (PlayerPrefs.GetString("SidearmWeapon") == "Sidearm G9")       { g9.active      = true; g9equip.active      = true; if (g9button.active)      g9button.active      = false; }
+        if (PlayerPrefs.GetString("SidearmWeapon") == "Proton Pistol")    { proton.active  = true; protonequip.active  = true; if (protonbutton.active)  protonbutton.active  = false; }
+        if (PlayerPrefs.GetString("SidearmWeapon") == "Neutron Pistol")   { neutron.active = true; neutronequip.active = true; if (neutronbutton.active) neutronbutton.active = false; }
     }
 
     public virtual void Main()

@@ -11,11 +11,10 @@ public class TestRank : MonoBehaviour {
 	/// </summary>
 	public virtual void Update() {
 		testranklevel = testingrank.text;
-		string key = "Rank";
 		object value = testranklevel;
 		// Text.text already yields a string, so Coerce runs only if the label text is null.
 		if (!(value is string)) value = Boo.Lang.Runtime.RuntimeServices.Coerce(value, typeof(string));
-		PlayerPrefs.SetString(key, value as string);
+		PlayerPrefs.SetString("Rank", value as string);
 	}
 
 	public virtual void Main() {

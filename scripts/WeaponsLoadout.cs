@@ -976,8 +976,7 @@ public class WeaponsLoadout : MonoBehaviour
 		}
 		// FindGameObjectsWithTag returns only active objects and an empty array when none exist,
 		// so the loop then does nothing.
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Stop");
-		foreach (GameObject panel in array)
+		foreach (GameObject panel in GameObject.FindGameObjectsWithTag("Stop"))
 		{
 			panel.active = false;
 		}

@@ -36,9 +36,8 @@ public class cameramovecutscene : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // World-space descent of 1 unit per second, about 23 units over the 23 s window.
-        if (startset == flag) transform.Translate((Vector3.down*Time.deltaTime), Space.World);
+        if (startset) transform.Translate((Vector3.down*Time.deltaTime), Space.World);
     }
 
     public virtual void Main()

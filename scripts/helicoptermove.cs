@@ -26,10 +26,9 @@ public class helicoptermove : MonoBehaviour
 
     public virtual void FixedUpdate()
     {
-        bool flag = true;
         GetComponent<Rigidbody>().AddRelativeForce((Vector3.down*1.6f));
         // From 20 s on the velocity is reset every step, so the push can no longer build up speed.
-        if (active == flag) GetComponent<Rigidbody>().velocity = Vector3.zero;
+        if (active) GetComponent<Rigidbody>().velocity = Vector3.zero;
     }
 
     public virtual void Main()

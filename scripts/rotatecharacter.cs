@@ -21,9 +21,8 @@ public class rotatecharacter : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         // At 200 degrees per second for one second, the character turns about 200 degrees.
-        if (startrotate == flag) transform.Rotate((Vector3.up*Time.deltaTime*200), Space.World);
+        if (startrotate) transform.Rotate((Vector3.up*Time.deltaTime*200), Space.World);
     }
 
     public virtual void Main()
