@@ -38,7 +38,7 @@ public class hudtimer : MonoBehaviour
     {
         theTimer -= Time.deltaTime;
         // Example: theTimer 125 gives parseInt(2.08) = 2 and parseInt(5) = 5, which shows "2:05".
-        someText.text = string.Format("{00}:{1:00}", UnityBuiltins.parseInt(theTimer/60f),
+        someText.text = string.Format("{0}:{1:00}", UnityBuiltins.parseInt(theTimer/60f),
             UnityBuiltins.parseInt(theTimer%60f));
     }
 
