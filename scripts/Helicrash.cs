@@ -23,7 +23,7 @@ public class Helicrash : MonoBehaviour
 			GetComponent<Rigidbody>().AddRelativeForce(Vector3.back * 75.2f);
 			GetComponent<Rigidbody>().AddRelativeForce(Vector3.right * 0.0f);
 			GetComponent<Rigidbody>().AddRelativeForce(Vector3.down * 2.0f);
-			transform.Rotate(new Vector3(0, 1, 0) * Time.deltaTime * 250.0f);
+			transform.Rotate(Vector3.up * Time.deltaTime * 250.0f);
 		}
 	}
 	

@@ -23,7 +23,7 @@ public class Propeller : MonoBehaviour
     public virtual void Update()
     {
         // Spins about the local Z axis, which is the propeller's hub.
-        transform.Rotate((new Vector3(0, 0, 1)*Time.deltaTime*RotationSpeed));
+        transform.Rotate((Vector3.forward*Time.deltaTime*RotationSpeed));
     }
 
     public virtual void Main()

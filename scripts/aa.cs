@@ -19,7 +19,7 @@ public class aa : MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Rotate(new Vector3(1, 0, 0) * Time.deltaTime * RotationSpeed);
+		transform.Rotate(Vector3.right * Time.deltaTime * RotationSpeed);
 	}
 
 	public virtual void Main()

@@ -23,7 +23,7 @@ public class rotorrotation : MonoBehaviour
     public virtual void Update()
     {
         // Rotate defaults to local space, so this spins about the object's own Y axis.
-        transform.Rotate((new Vector3(0, 1, 0)*Time.deltaTime*RotationSpeed));
+        transform.Rotate((Vector3.up*Time.deltaTime*RotationSpeed));
     }
 
     public virtual void Main()
