@@ -62,7 +62,7 @@ public class Scoring : MonoBehaviour
 		initialrank = PlayerPrefs.GetString("Rank");
 		PlayerPrefs.SetString("OldRank", (string) RuntimeServices.Coerce(initialrank, typeof(string)));
 		PlayerPrefs.SetString("OVRRank", (string) RuntimeServices.Coerce(initialrank, typeof(string)));
-		RankGUI.text = PlayerPrefs.GetString("Rank").ToString();
+		RankGUI.text = PlayerPrefs.GetString("Rank");
 	}
 
 	public virtual void Update()

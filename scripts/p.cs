@@ -79,7 +79,7 @@ public class p : MonoBehaviour
 		// Rank is copied from the stored NewRank rather than worked out here.
 		PlayerPrefs.SetString("Rank", PlayerPrefs.GetString("NewRank"));
 		
-		currentlevela = Application.loadedLevelName.ToString();
+		currentlevela = Application.loadedLevelName;
 		PlayerPrefs.SetString("CampaignMission", ((string)(currentlevela)));
 		
 		PlayerPrefs.SetInt("TotalSecrets", PlayerPrefs.GetInt("TotalSecrets") + PlayerPrefs.GetInt("SecretsFoundCurrentLevel"));
