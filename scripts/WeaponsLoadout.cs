@@ -494,7 +494,7 @@ public class WeaponsLoadout : MonoBehaviour
 				GameObject.Find("Laser Lock").active = false;
 			}
 		}
-		// This set is the Major set plus Plasma, for 21 locks in all.
+		// This set is the Major set plus Plasma, for 20 locks in all.
 		if (PlayerPrefs.GetString("Rank") == "Lt. Colonel")
 		{
 			if (GameObject.Find("AR18 Lock") != null)
@@ -578,7 +578,7 @@ public class WeaponsLoadout : MonoBehaviour
 				GameObject.Find("Plasma Lock").active = false;
 			}
 		}
-		// Colonel unlocks the same 21 locks as Lt. Colonel.
+		// Colonel unlocks the same 20 locks as Lt. Colonel.
 		if (PlayerPrefs.GetString("Rank") == "Colonel")
 		{
 			if (GameObject.Find("AR18 Lock") != null)
@@ -662,7 +662,7 @@ public class WeaponsLoadout : MonoBehaviour
 				GameObject.Find("Plasma Lock").active = false;
 			}
 		}
-		// General unlocks the same 21 locks as Lt. Colonel.
+		// General unlocks the same 20 locks as Lt. Colonel.
 		if (PlayerPrefs.GetString("Rank") == "General")
 		{
 			if (GameObject.Find("AR18 Lock") != null)
