@@ -6,7 +6,7 @@ public class GameStartTests : SceneTest
 {
 	static Text Message(string name)
 	{
-		return (Text) GameObject.Find(name).GetComponent(typeof(Text));
+		return GameObject.Find(name).GetComponent<Text>();
 	}
 
 	[Theory]
